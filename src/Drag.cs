@@ -17,6 +17,11 @@ public class Drag : MonoBehaviour
     /// object from jumping so its centre sits under the pointer.
     /// </summary>
     private Vector3 offset;
+    /// <summary>
+    /// The sprite's sorting order before the press, given back when the item is released outside
+    /// its area.
+    /// </summary>
+    private int sortingOrder;
 
     /// <summary>
     /// 按下
@@ -46,6 +51,7 @@ public class Drag : MonoBehaviour
         // 1.2 gets an offset of 0.2, so later pointer positions are shifted by 0.2.
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x,
             Input.mousePosition.y, screenPoint.z));
+        sortingOrder = gameObject.GetComponent<tk2dSprite>().SortingOrder;
         // Branches match on the exact GameObject name, and each one looks the object up again by
         // that name. Renaming an item in the scene silently drops it from every branch in all
         // three handlers. If two objects share a name, GameObject.Find may return the other one.
@@ -180,7 +186,8 @@ public class Drag : MonoBehaviour
 		}
 
 
-        // The system cursor is hidden only while a drag is in progress. OnMouseUp shows it again.
+        // The system cursor is hidden only while a drag is in progress. OnMouseUp shows it again,
+        // or OnDestroy when a snap removes this component before the release.
         Screen.showCursor = false;
         // Listeners run after the sorting order and sound are applied. The null check skips the
         // call when nothing has subscribed.
@@ -769,13 +776,14 @@ public class Drag : MonoBehaviour
     }
     /// <summary>
     /// Reached only while this component still exists, so it handles releases outside the target
-    /// area. The item is sent back to its fixed shelf spot. Assigning a Vector2 sets the local z to
-    /// 0.
+    /// area. The item is sent back to its fixed shelf spot with the sorting order it had before the
+    /// press. Assigning a Vector2 sets the local z to 0.
     /// </summary>
     void OnMouseUp()
     {
         // Restores the cursor hidden in OnMouseDown.
         Screen.showCursor = true;
+        gameObject.GetComponent<tk2dSprite>().SortingOrder = sortingOrder;
         if(gameObject.transform.name=="flour")
         {
            gameObject.transform.localPosition=new Vector2(1.4f,1.4f);
@@ -882,5 +890,14 @@ public class Drag : MonoBehaviour
         {
             ActionUpEvent();
         }
+    }
+
+    /// <summary>
+    /// A snap destroys this component while the pointer is still down, so OnMouseUp never runs for
+    /// that drag: the cursor hidden in OnMouseDown is shown again here.
+    /// </summary>
+    void OnDestroy()
+    {
+        Screen.showCursor = true;
     }
 }

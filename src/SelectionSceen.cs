@@ -10,8 +10,8 @@ public class SelectionSceen : MonoBehaviour {
 	// the car stops.
 	iTween.MoveTo (GameObject.Find ("Car"), iTween.Hash ("x", 0.3457403f, "time", 3f, "easetype", iTween.EaseType.linear, "oncomplete", "SelectionMenu", "oncompletetarget", gameObject));
 	// One full turn over the same 3 s keeps the tyres in step with the drive.
-	iTween.RotateBy( GameObject.Find ("tyer1" ), iTween.Hash ("z", 360, "time", 3f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
-	iTween.RotateBy( GameObject.Find ("tyer2" ), iTween.Hash ("z", 360, "time", 3f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
+	iTween.RotateBy( GameObject.Find ("tyer1" ), iTween.Hash ("z", 1, "time", 3f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
+	iTween.RotateBy( GameObject.Find ("tyer2" ), iTween.Hash ("z", 1, "time", 3f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
 	}
 	
 	// Update is called once per frame

@@ -37,6 +37,12 @@ namespace UnityEngine
 			return copy;
 		}
 
+		// The components of that type on active objects.
+		public static Object[] FindObjectsOfType (Type type)
+		{
+			return Engine.objects.Where (o => o.activeSelf).SelectMany (o => o.components).Where (type.IsInstanceOfType).ToArray ();
+		}
+
 		public static void DontDestroyOnLoad (Object target)
 		{
 			Engine.kept.Add ((GameObject)target);
@@ -241,9 +247,19 @@ namespace UnityEngine
 		}
 	}
 
+	// Prints each change of the cursor.
 	public static class Screen
 	{
-		public static bool showCursor { get; set; } = true;
+		static bool cursorShown = true;
+
+		public static bool showCursor {
+			get { return cursorShown; }
+			set {
+				if (value != cursorShown)
+					Console.WriteLine (value ? "cursor shows" : "cursor hides");
+				cursorShown = value;
+			}
+		}
 	}
 
 	public static class Time
@@ -381,8 +397,8 @@ namespace UnityEngine
 			released = held != null;
 		}
 
-		// Start once before the first Update, pointer messages, Update, then what was destroyed and
-		// the scene load asked for.
+		// Start once before the first Update, pointer messages, Update, then what was destroyed (with
+		// OnDestroy) and the scene load asked for.
 		public static void Frame ()
 		{
 			foreach (MonoBehaviour behaviour in Running ())
@@ -404,10 +420,14 @@ namespace UnityEngine
 					Call (behaviour, "Update", null);
 			}
 			foreach (Object obj in destroyed) {
-				if (obj is GameObject)
+				if (obj is GameObject) {
 					objects.Remove ((GameObject)obj);
-				else
+					((GameObject)obj).SendMessage ("OnDestroy");
+				} else {
 					((Component)obj).gameObject.components.Remove ((Component)obj);
+					if (obj is MonoBehaviour)
+						Call ((MonoBehaviour)obj, "OnDestroy", null);
+				}
 			}
 			destroyed.Clear ();
 			if (levelToLoad >= 0) {

@@ -81,7 +81,7 @@ public class iTween : MonoBehaviour
 		Launch (target, args, Property.rotation, Mode.to);
 	}
 
-	// In degrees: 360 is one full turn.
+	// In full turns, as iTween counts them: 1 is 360 degrees.
 	public static void RotateBy (GameObject target, Hashtable args)
 	{
 		Launch (target, args, Property.rotation, Mode.by);
@@ -102,11 +102,13 @@ public class iTween : MonoBehaviour
 		tween.property = property;
 		tween.mode = mode;
 		string[] axes = { "x", "y", "z" };
+		// RotateBy's numbers are full turns.
+		float unit = property == Property.rotation && mode == Mode.by ? 360 : 1;
 		for (int i = 0; i < 3; i++) {
 			if (args.ContainsKey ("rotation"))
 				tween.amount [i] = ((Vector3)args ["rotation"]) [i];
 			else if (args.ContainsKey (axes [i]))
-				tween.amount [i] = Convert.ToSingle (args [axes [i]]);
+				tween.amount [i] = Convert.ToSingle (args [axes [i]]) * unit;
 		}
 		if (args.ContainsKey ("time"))
 			tween.time = Convert.ToSingle (args ["time"]);

@@ -92,6 +92,7 @@ public class JobTests
 		Assert.Equal (4, flour.GetComponent<tk2dSprite> ().SortingOrder);
 		Assert.True (GameManager.Instance.flour);
 		Assert.Null (flour.GetComponent<Drag> ());
+		Assert.True (Screen.showCursor);
 		float scale = flour.transform.localScale.x;
 		foreach (string item in new[] { "cheese", "plate", "egg", "salt", "pepper", "mixer", "bowl", "plates", "chocolate", "redchilli", "pan", "redcapsicum", "capsicum", "onion", "cucumber", "tomato" })
 			Play ("press " + item, "move -1.5 -1.5", "release");
@@ -217,8 +218,8 @@ public class JobTests
 	{
 		Engine.Begin (0);
 		GameObject sound = GameObject.Find ("SoundController");
-		Play ("tap play", "send SelectionSceen SelectionBtn 1");
-		Assert.Same (sound, GameObject.Find ("SoundController"));
+		Play ("tap play", "key escape", "wait 1", "tap play", "send SelectionSceen SelectionBtn 1");
+		Assert.Same (sound, Assert.Single (Engine.Objects, o => o.name == "SoundController"));
 	}
 
 	[Fact]

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Steps chain through iTween "oncomplete" callbacks, which iTween calls by method name on
-/// oncompletetarget, so renaming SugerBack, scalejug or movejug silently breaks the sequence.
+/// oncompletetarget, so renaming FlourBack, scalejug or movejug silently breaks the sequence.
 /// </summary>
 public class Making : MonoBehaviour {
 	public GameObject flourparticle2;
@@ -66,12 +66,12 @@ public class Making : MonoBehaviour {
 		// Snaps the bag to a fixed pour spot wherever it was dropped.
 		GameObject.Find ("flour1").transform.position = new Vector3 (1.3338696f, 1.9510268f, 0f);
 		iTween.MoveTo(GameObject.Find ("flour1"),iTween.Hash("y",1.7f,"time",0.2f,"easetype",iTween.EaseType.linear,"looptype" ,iTween.LoopType.pingPong));
-		iTween.RotateTo(GameObject.Find ("flour1"),iTween.Hash("rotation",new Vector3(0f,0f,180f),"time",0.2f,"easetype",iTween.EaseType.linear,"oncomplete","SugerBack","oncompletetarget",this.gameObject));
+		iTween.RotateTo(GameObject.Find ("flour1"),iTween.Hash("rotation",new Vector3(0f,0f,180f),"time",0.2f,"easetype",iTween.EaseType.linear,"oncomplete","FlourBack","oncompletetarget",this.gameObject));
 		GameObject.Find ("flourparticle").particleSystem.Play ();
 		GameObject.Find ("salt").audio.Play ();
 		
 	}
-	void SugerBack()
+	void FlourBack()
 	{
 		GameObject.Find ("salt").audio.Stop ();
 		

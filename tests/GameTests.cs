@@ -6,13 +6,13 @@ using Xunit;
 // GameManager and the engine stand-in are static.
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-// One test a job of shared/JOBS.md, then the rules they rest on: each through the scenes as the
+// One test for each step of the game, then the rules they rest on: each through the scenes as the
 // start builds them and the start's typed actions.
-public class JobTests
+public class GameTests
 {
 	readonly StringWriter output = new StringWriter ();
 
-	public JobTests ()
+	public GameTests ()
 	{
 		Console.SetOut (output);
 		Engine.buildScene = Scenes.Build;
